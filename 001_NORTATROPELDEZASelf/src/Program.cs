@@ -20,6 +20,8 @@ namespace NORTATRO.PELDEZA.Self
             // SetCompatibleTextRenderingDefault throws once any window exists in the application.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += Application_ThreadException;
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
 
             //如果是客户端模式
             if (GlobalVariables.Self.RunClient == (int)RunClient.Client)
@@ -56,6 +58,11 @@ namespace NORTATRO.PELDEZA.Self
             else if (GlobalVariables.Self.RunClient == (int)RunClient.TakeNumber4Clinic)
             {
                 Application.Run(new Client.TakeNumber4Clinic.FrmTakeNumber4Clinic());
+            }
+
+            else if (GlobalVariables.Self.RunClient == (int)RunClient.TakeNumber_WuZhou)
+            {
+                Application.Run(new FrmTakeNumber_WuZhou());
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Self.UserControls;

@@ -124,4 +124,38 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall.PELDEZACallService {
             this.DoCallResult = DoCallResult;
         }
     }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class TestDoCallResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="TestDoCallResponse", Namespace="http://tempuri.org/", Order=0)]
+        public NORTATRO.PELDEZA.Client.HardwareCall.PELDEZACallService.TestDoCallResponseBody Body;
+        
+        public TestDoCallResponse() {
+        }
+        
+        public TestDoCallResponse(NORTATRO.PELDEZA.Client.HardwareCall.PELDEZACallService.TestDoCallResponseBody Body) {
+            this.Body = Body;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class TestDoCallResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string TestDoCallResult;
+        
+        public TestDoCallResponseBody() {
+        }
+        
+        public TestDoCallResponseBody(string TestDoCallResult) {
+            this.TestDoCallResult = TestDoCallResult;
+        }
+    }
 }
