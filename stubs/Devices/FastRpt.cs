@@ -20,7 +20,7 @@ namespace NORTATRO.PELDEZA.RptManager
                 text.Append(field.Key).Append('=').Append(field.Value).Append(Environment.NewLine);
             }
             string name = string.Format("ticket_{0:yyyyMMddHHmmssfff}_{1}.txt", DateTime.Now, System.Threading.Interlocked.Increment(ref count));
-            File.WriteAllText(DeviceFolder.File(name), text.ToString(), Encoding.UTF8);
+            File.WriteAllText(DeviceFolder.File(name), text.ToString(), new UTF8Encoding(false));
             msg = string.Empty;
             return 0;
         }
