@@ -58,15 +58,10 @@ namespace NORTATRO.PELDEZA.Tests
         }
     }
 
-    /// <summary>The device folder of the stand-ins, emptied for each test.</summary>
+    /// <summary>The device folder of the stand-ins (found as they find it), emptied for each test.</summary>
     public static class Devices
     {
-        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "peldeza-test-devices");
-
-        static Devices()
-        {
-            Environment.SetEnvironmentVariable("PELDEZA_DEVICE_DIR", Dir);
-        }
+        public static readonly string Dir = NORTATRO.PELDEZA.Stubs.DeviceFolder.Path;
 
         public static void Clear()
         {
