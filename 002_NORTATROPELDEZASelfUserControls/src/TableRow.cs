@@ -33,7 +33,7 @@ namespace NORTATRO.PELDEZA.Self.UserControls
             Font font = new Font("黑体", 21.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.lblText.Dock = DockStyle.Fill;
             this.lblText.Font = font;
-            this.lblText.ForeColor = Color.LightYellow;
+            this.lblText.ForeColor = Color.LightSeaGreen;
             this.lblText.TextAlign = ContentAlignment.MiddleLeft;
             this.lblText.Text = row.queue.DepartmentName + "  " + row.queue.RoomName + "  " + row.queue.DoctorName + "  " + row.queue.PrintQueueNO + "  " + row.State;
             this.btnOk.Dock = DockStyle.Right;

@@ -465,9 +465,10 @@ namespace NORTATRO.PELDEZA.Self.solvofen
         /// </summary>
         private void Del_Click(object sender, EventArgs e)
         {
-            // Stop the timer first so no tick runs against the disposed form.
+            // Stop the timer first so no tick runs against the closed form. Closing, not disposing,
+            // ends the modal loop of ShowDialog under Mono as well.
             this.ColseTiemr.Stop();
-            this.Dispose();
+            base.Close();
         }
 
         /// <summary>
