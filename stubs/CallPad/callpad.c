@@ -11,13 +11,16 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/stat.h>
 
 static char reply[1024];
 
 static void device_file(char *buf, size_t size, const char *name)
 {
     const char *dir = getenv("PELDEZA_DEVICE_DIR");
-    snprintf(buf, size, "%s/%s", dir && *dir ? dir : "devices", name);
+    if (!dir || !*dir) dir = "devices";
+    mkdir(dir, 0777);
+    snprintf(buf, size, "%s/%s", dir, name);
 }
 
 static int output(const char *format, ...)
