@@ -94,6 +94,7 @@ namespace NORTATRO.PELDEZA.Tests
                     Assert.Equal("内科(等候人数:1)", table[0].Text);
                     table[1].PerformClick();
                     Assert.Equal("", form.txtMsg.Text);
+                    Assert.Equal("内科一诊室(等候人数:1)", table[1].Text);
                 });
             }
             Assert.Equal("1", TestDb.Scalar("SELECT room_id FROM queue WHERE print_queue_no = 'C001'"));

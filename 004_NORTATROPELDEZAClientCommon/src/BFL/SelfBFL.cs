@@ -74,12 +74,13 @@ namespace NORTATRO.PELDEZA.Client.BFL
             return new ReturnSelfModel { IsSuccess = true, QueueSum = GetSelfQueueNo(queue) };
         }
 
+        /// <summary>取号来源（科室、诊室或医生，DepartmentID 为其 ID）今天该前缀正在排队的人数</summary>
         public TakeNumberModel GetWaitPersonNumber(Param param)
         {
             return new TakeNumberModel
             {
                 IsSuccess = true,
-                QueueSum = Db.ScalarInt("SELECT count(*) FROM queue WHERE queue_date = current_date AND state_id = 1 AND department_id = @dep AND queue_type_name = COALESCE(@prefix, '')",
+                QueueSum = Db.ScalarInt("SELECT count(*) FROM queue WHERE queue_date = current_date AND state_id = 1 AND (department_id = @dep OR room_id = @dep OR doctor_id = @dep) AND queue_type_name = COALESCE(@prefix, '')",
                     "@dep", param.DepartmentID, "@prefix", param.TakeTypeName),
             };
         }
