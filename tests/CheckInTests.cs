@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Model.Self;
 using NORTATRO.PELDEZA.Self.solvofen;
@@ -125,29 +126,61 @@ namespace NORTATRO.PELDEZA.Tests
             Assert.Equal("未查询到您今天的排队信息,请到人工窗口咨询", seen.Message);
         }
 
-        [Fact]
-        public void IdCardOnTheReaderIsCheckedIn()
+        /// <summary>
+        /// Opens the kiosk with the given settings, hands a card to a device (its file) and waits
+        /// until the ticket is printed and the screens have closed by themselves (ColseTime1).
+        /// </summary>
+        private static FrmReportMain ReadCard(string file, string text, params string[] settings)
         {
-            using (new Settings("IsShowSFZReadCard", "1", "ColseTime1", "1"))
+            FrmReportMain main = null;
+            using (new Settings(settings))
             {
                 Ui.Run(() =>
                 {
-                    FrmReportMain main = new FrmReportMain();
+                    main = new FrmReportMain();
                     main.Show();
-                    Devices.Put("idcard", "10002");
-                    // the reader thread checks in, prints, and its screens close by themselves after ColseTime1
+                    Devices.Put(file, text);
                     Assert.True(Ui.WaitFor(() =>
                     {
                         Application.DoEvents();
                         return Devices.Tickets().Count == 1 && !Application.OpenForms.OfType<Form>().Any(f => f is FrmReportMessge || f is FrmReportSuccess);
                     }, 30));
                     main.Close();
-                    // the reader thread polls for ever and is no background thread
-                    Ui.Field<System.Threading.Thread>(main, "_listeningCardNo").Abort();
                 });
-                Assert.Equal(1, TestDb.State("10002"));
-                Assert.Contains("PatiName=林二", Devices.Tickets()[0]);
             }
+            return main;
+        }
+
+        /// <summary>The reader threads poll for ever; stopped, so that no later test's card goes to them.</summary>
+        private static void Stop(FrmReportMain main, params string[] threads)
+        {
+            foreach (string name in threads) Ui.Field<Thread>(main, name).Abort();
+        }
+
+        [Fact]
+        public void IdCardOnTheReaderIsCheckedIn()
+        {
+            string[] threads = { "_listeningCardNo", "_listeningsbkCard", "_listeningybkCard", "_listeningEHCard", "_listeningPasscode" };
+            FrmReportMain main = ReadCard("idcard", "10002", "IsShowSFZReadCard", "1", "IsShowSBKReadCard", "1", "IsShowYBKReadCard", "1", "IsShowEHReadCard", "1", "IsShowPasscode", "1");
+            // background threads, so that leaving the kiosk ends the program
+            Assert.All(threads, name => Assert.True(Ui.Field<Thread>(main, name).IsBackground, name));
+            Stop(main, threads);
+            Assert.Equal(1, TestDb.State("10002"));
+            Assert.Contains("PatiName=林二", Devices.Tickets()[0]);
+        }
+
+        [Fact]
+        public void NumberOnTheHardwareKeypadIsCheckedInAndEscEmptiesIt()
+        {
+            Stop(ReadCard("keypad", "31\n39\n1B\n31\n30\n30\n30\n32\n0D", "IsShowPasscode", "1"), "_listeningPasscode");
+            Assert.Equal(1, TestDb.State("10002"));
+        }
+
+        [Fact]
+        public void SocialSecurityCardOnTheCombinedReaderIsCheckedIn()
+        {
+            ReadCard("sscard", "<1001><卡号>10002</卡号></1001>", "IsShowCardNo", "1");
+            Assert.Equal(1, TestDb.State("10002"));
         }
     }
 }

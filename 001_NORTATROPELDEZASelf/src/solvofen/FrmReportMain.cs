@@ -119,26 +119,36 @@ namespace NORTATRO.PELDEZA.Self.solvofen
         public void ThreadInit()
         {
             // Each enabled reader gets its own thread that polls forever. Which threads exist
-            // depends on configuration only.
+            // depends on configuration only. They are background threads, so leaving the kiosk
+            // ends the program.
             if (GlobalVariables.Self.IsShowSFZReadCard)
             {
-                _listeningCardNo = new Thread(_listeningCardIdTimer_Tick);
+                _listeningCardNo = new Thread(_listeningCardIdTimer_Tick) { IsBackground = true };
                 _listeningCardNo.Start();
             }
             if (GlobalVariables.Self.IsShowSBKReadCard)
             {
-                _listeningsbkCard = new Thread(_listeningsbkCardTimer_Tick);
+                _listeningsbkCard = new Thread(_listeningsbkCardTimer_Tick) { IsBackground = true };
                 _listeningsbkCard.Start();
             }
             if (GlobalVariables.Self.IsShowYBKReadCard)
             {
-                _listeningybkCard = new Thread(_listeningybkCardTimer_Tick);
+                _listeningybkCard = new Thread(_listeningybkCardTimer_Tick) { IsBackground = true };
                 _listeningybkCard.Start();
             }
             if (GlobalVariables.Self.IsShowEHReadCard)
             {
-                _listeningEHCard = new Thread(_listeningEHCardTimer_Tick);
+                _listeningEHCard = new Thread(_listeningEHCardTimer_Tick) { IsBackground = true };
                 _listeningEHCard.Start();
+            }
+            if (GlobalVariables.Self.IsShowPasscode)
+            {
+                _listeningPasscode = new Thread(Passcode) { IsBackground = true };
+                _listeningPasscode.Start();
+            }
+            if (GlobalVariables.Self.IsShowCardNo)
+            {
+                new Thread(CardNo) { IsBackground = true }.Start();
             }
         }
 

@@ -31,6 +31,8 @@ namespace Util
             public static bool IsShowSBKReadCard { get { return GetBool("IsShowSBKReadCard"); } }
             public static bool IsShowYBKReadCard { get { return GetBool("IsShowYBKReadCard"); } }
             public static bool IsShowEHReadCard { get { return GetBool("IsShowEHReadCard"); } }
+            public static bool IsShowPasscode { get { return GetBool("IsShowPasscode"); } }
+            public static bool IsShowCardNo { get { return GetBool("IsShowCardNo"); } }
             public static int IsShowWaitPersonNumber { get { return Get("IsShowWaitPersonNumber").ToInt(); } }
             public static bool IsOpenSelfConfig { get { return GetBool("IsOpenSelfConfig"); } }
             public static bool IsPrintSpecialField { get { return GetBool("IsPrintSpecialField"); } }
