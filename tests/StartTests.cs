@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Self.Client.TakeNumber;
@@ -48,15 +49,16 @@ namespace NORTATRO.PELDEZA.Tests
         }
 
         [Fact]
-        public void LoadingFormShowsThenCloses()
+        public void LoadingFormShowsOnceAndClosesAtOnce()
         {
             FieldInfo field = typeof(LoadingHelper).GetField("loadingForm", BindingFlags.NonPublic | BindingFlags.Static);
             LoadingHelper.ShowLoadingScreen();
-            Assert.True(Ui.WaitFor(() => field.GetValue(null) is frmLoading && ((Form)field.GetValue(null)).Visible));
+            LoadingHelper.ShowLoadingScreen();
             Form form = (Form)field.GetValue(null);
+            Assert.True(form.Visible);
             LoadingHelper.CloseForm(false, 0);
-            Assert.True(Ui.WaitFor(() => !form.Visible));
             Assert.Null(field.GetValue(null));
+            Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<frmLoading>().Any(f => f.Visible)));
         }
     }
 }

@@ -1,5 +1,7 @@
+using System;
 using System.Threading;
 using System.Windows.Forms;
+using KanChang.Loger;
 using NORTATRO.PELDEZA.Self.NewCheckIn;
 
 namespace NORTATRO.PELDEZA.Self.Help
@@ -14,17 +16,24 @@ namespace NORTATRO.PELDEZA.Self.Help
 
         private static readonly object syncLock = new object();
 
+        private static readonly AutoResetEvent shown = new AutoResetEvent(false);
+
         public static void ShowLoadingScreen()
         {
-            //在单独的线程中显示加载窗体
-            if (loadingForm != null) return;
+            lock (syncLock)
+            {
+                //在单独的线程中显示加载窗体
+                if (loadingForm != null) return;
 
-            // Background thread so a dialog still open does not keep the process alive on exit.
-            Thread thread = new Thread(new ThreadStart(ShowForm));
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-
+                // Background thread so a dialog still open does not keep the process alive on exit.
+                Thread thread = new Thread(new ThreadStart(ShowForm));
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                // Returns once the form is shown, so a second call or a CloseForm that follows finds
+                // it with its window.
+                shown.WaitOne();
+            }
         }
 
         private static void ShowForm()
@@ -36,6 +45,7 @@ namespace NORTATRO.PELDEZA.Self.Help
             }
             loadingForm = new frmLoading();
             loadingForm.TopMost = true;
+            loadingForm.Shown += (o, e) => shown.Set();
             // ShowDialog blocks this thread and runs its message loop until closeOrder ends it.
             loadingForm.ShowDialog();
         }
@@ -56,6 +66,7 @@ namespace NORTATRO.PELDEZA.Self.Help
                             ColseTime--;
                             if (ColseTime == 0)
                             {
+                                timer.Dispose();
                                 // The short sleeps give the loader thread time to assign and build
                                 // the form before it is closed.
                                 System.Threading.Thread.Sleep(50);
@@ -75,8 +86,9 @@ namespace NORTATRO.PELDEZA.Self.Help
                                 }
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            LogFactory.GetLogger("Error").Error(ex.ToString());
                         }
                         finally
                         {
