@@ -29,10 +29,10 @@ namespace NORTATRO.PELDEZA.Tests
         }
 
         /// <summary>
-        /// Types the card on the number pad and presses OK. On the list it presses the button of
-        /// row pressRow (or 退出 when there is none) and it taps each success screen away.
+        /// Types the card on the number pad and presses OK. On the list it runs onList, presses
+        /// the buttons of pressRows in turn, then 退出, and it taps each success screen away.
         /// </summary>
-        private static Seen TypeCard(string card, int? pressRow = null)
+        private static Seen TypeCard(string card, Action onList = null, params int[] pressRows)
         {
             Seen seen = new Seen();
             Ui.Run(() =>
@@ -56,7 +56,8 @@ namespace NORTATRO.PELDEZA.Tests
                         FrmReportMessge list = (FrmReportMessge)form;
                         List<TableRow> rows = list.Controls.Find("panelTable", true)[0].Controls.OfType<TableRow>().ToList();
                         seen.Rows = rows.Select(r => r.lblText.Text).ToList();
-                        if (pressRow.HasValue) rows[pressRow.Value].btnOk.PerformClick();
+                        if (onList != null) onList();
+                        foreach (int row in pressRows) rows[row].btnOk.PerformClick();
                         if (!list.IsDisposed) Ui.Click(list.Close);
                     }
                 }))
@@ -100,12 +101,22 @@ namespace NORTATRO.PELDEZA.Tests
         [Fact]
         public void TwoRowsAreListedAndAPressActsOnThatRow()
         {
-            Seen seen = TypeCard("10007", pressRow: 1);
+            Seen seen = TypeCard("10007", null, 1);
             Assert.Equal(2, seen.Rows.Count);
             Assert.StartsWith("外科", seen.Rows[1]);
             Assert.Single(seen.Successes);
             Assert.Equal(1, TestDb.State("10007", "D02"));
             Assert.Equal(0, TestDb.State("10007", "D01"));
+        }
+
+        [Fact]
+        public void AfterARowThatCannotCheckInTheNextRowIsCheckedInWithItsTicket()
+        {
+            // 内科 is checked in elsewhere once the list is shown; its ticket prints all the same
+            Seen seen = TypeCard("10007", () => TestDb.Execute("UPDATE queue SET state_id = 1 WHERE department_id = 'D01' AND pati_info_id = '10007'"), 0, 1);
+            Assert.Single(seen.Successes);
+            Assert.Equal(1, TestDb.State("10007", "D02"));
+            Assert.Contains("DepartmentName=外科", Devices.Tickets()[1]);
         }
 
         [Fact]
@@ -128,7 +139,8 @@ namespace NORTATRO.PELDEZA.Tests
 
         /// <summary>
         /// Opens the kiosk with the given settings, hands a card to a device (its file) and waits
-        /// until the ticket is printed and the screens have closed by themselves (ColseTime1).
+        /// until the ticket is printed and the screens have closed by themselves (ColseTime1), on
+        /// the kiosk's thread, with the list's countdown stopped.
         /// </summary>
         private static FrmReportMain ReadCard(string file, string text, params string[] settings)
         {
@@ -137,14 +149,21 @@ namespace NORTATRO.PELDEZA.Tests
             {
                 Ui.Run(() =>
                 {
+                    HashSet<FrmReportMessge> lists = new HashSet<FrmReportMessge>();
                     main = new FrmReportMain();
                     main.Show();
                     Devices.Put(file, text);
-                    Assert.True(Ui.WaitFor(() =>
+                    using (Ui.OnIdle(form => { if (form is FrmReportMessge) lists.Add((FrmReportMessge)form); }))
                     {
-                        Application.DoEvents();
-                        return Devices.Tickets().Count == 1 && !Application.OpenForms.OfType<Form>().Any(f => f is FrmReportMessge || f is FrmReportSuccess);
-                    }, 30));
+                        Assert.True(Ui.WaitFor(() =>
+                        {
+                            Application.DoEvents();
+                            Assert.DoesNotContain(Application.OpenForms.OfType<Form>().ToList(), f => (f is FrmReportMessge || f is FrmReportSuccess) && f.InvokeRequired);
+                            return Devices.Tickets().Count == 1 && !Application.OpenForms.OfType<Form>().Any(f => f is FrmReportMessge || f is FrmReportSuccess);
+                        }, 30));
+                    }
+                    Assert.NotEmpty(lists);
+                    Assert.All(lists, list => Assert.False(list.ColseTiemr.Enabled));
                     main.Close();
                 });
             }

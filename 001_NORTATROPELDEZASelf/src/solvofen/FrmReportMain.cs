@@ -180,8 +180,9 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                         if (!string.IsNullOrEmpty(personInfo.cardId))
                         {
                             Console.WriteLine("身份证基本信息读取成功！" + personInfo.cardId);
-                            // Ok_Click runs on this worker thread and blocks while its dialog is
-                            // open. During that time all four flags stay set, so no reader polls.
+                            // Ok_Click runs on the kiosk's thread and this worker thread waits while
+                            // its dialog is open. During that time all four flags stay set, so no
+                            // reader polls.
                             Ok_Click(personInfo.cardId);
                         }
                     }
@@ -413,6 +414,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                 {
                     try
                     {
+                        _inCardNo = true;
                         Console.WriteLine("准备读取医保卡内基本信息");
                         //读取医保卡
                         Mwic_32_Dev mwic_32_Dev = new Mwic_32_Dev();
@@ -443,7 +445,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                                 // entities.
                                 xdoc.XmlResolver = null;
                                 //卡类别是数字格式，需要替换
-                                ybCardNo = ybCardNo.Replace("1001", "c");
+                                ybCardNo = ybCardNo.Replace("<1001", "<c").Replace("</1001", "</c");
                                 xdoc.LoadXml(ybCardNo);
                                 
                                 // If there is no root "c", SelectSingleNode returns null. The
@@ -473,7 +475,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                     }
                     finally
                     {
-                        _inPasscode = false;
+                        _inCardNo = false;
                     }
                 }
                 Thread.Sleep(500);
@@ -559,11 +561,15 @@ namespace NORTATRO.PELDEZA.Self.solvofen
         }
 
         /// <summary>
-        /// Shared by the keypad OK button and every card reader. Returns whether the queue lookup
-        /// succeeded.
+        /// Shared by the keypad OK button and every card reader, whose threads hand it to the
+        /// kiosk's thread. Returns whether the queue lookup succeeded.
         /// </summary>
         private bool Ok_Click(string cardNo)
         {
+            if (InvokeRequired)
+            {
+                return (bool)Invoke(new UserControls.NumberPad.OkBtn(Ok_Click), cardNo);
+            }
             if (GlobalVariables.Self.IsShowPrint)
             {
                 int status = WjPrint.GetPrinterStatus();

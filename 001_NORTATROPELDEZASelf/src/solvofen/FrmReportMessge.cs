@@ -295,7 +295,9 @@ namespace NORTATRO.PELDEZA.Self.solvofen
             if (GlobalVariables.Self.IsShowPrint)
             {
                 string msgStr = string.Empty;
-                // DoEvents lets the waiting message paint before the blocking loop begins.
+                // DoEvents lets the waiting message paint before the blocking loop begins. Closing
+                // disposes it, so each ticket gets a new one.
+                msg = new FrmShowMsg();
                 msg.Show();
                 Application.DoEvents();
                 // This polls up to 20 times, 1 s apart, on the UI thread, so the screen can block
@@ -491,6 +493,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                         ColseTime--;
                         if (ColseTime == 0)
                         {
+                            this.ColseTiemr.Stop();
                             // The form has a public field named Close that hides Form.Close, so
                             // base.Close() is required here to close the form rather than refer to
                             // the label.
