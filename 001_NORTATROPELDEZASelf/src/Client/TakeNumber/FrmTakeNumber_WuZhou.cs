@@ -114,6 +114,10 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             int result;
             FastRpt FastRpt = new FastRpt();
             result = FastRpt.Print(RptFileName, dicData, null, ref tempRptPath);
+            if (result != 0)
+            {
+                System.Windows.Forms.MessageBox.Show("打印失败:" + tempRptPath);
+            }
         }
         /// <summary>
         /// 设置取号按钮是否可用
