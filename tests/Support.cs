@@ -22,7 +22,7 @@ namespace NORTATRO.PELDEZA.Tests
 
         public static void Reset()
         {
-            string db = Path.Combine(Root, "004_NORTATROPELDEZAClientCommon", "db");
+            string db = Path.Combine(Root, "NORTATROPELDEZAClientCommon", "db");
             Execute(File.ReadAllText(Path.Combine(db, "schema.sql")) + File.ReadAllText(Path.Combine(db, "sample.sql")));
         }
 
