@@ -92,7 +92,7 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
         //诊室状态
         private List<HardwareCallType> listHardware = new List<HardwareCallType>();
 
-        private bool comTemp;
+        private bool comConnected;
 
         private RoomMaintainBFL oRMBfl = new RoomMaintainBFL();
         DoctorBFL oDBfl = new DoctorBFL();
@@ -162,7 +162,7 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
                 {
                     // While the port is not open, no room is polled. The else branch tries to
                     // reconnect, and the next pass tries again.
-                    if (comTemp)
+                    if (comConnected)
                     {
                         Log.Debug("成功打开端口");
                         Log.Debug("查询到科室ID为：" + DepartmentID + "下的诊室条数为：" + ListRoom.Count);
@@ -387,12 +387,12 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
         
         /// <summary>
         /// Disconnect runs first so that each attempt starts from a closed link. COM must parse as
-        /// a byte. comTemp keeps the result and gates polling.
+        /// a byte. comConnected keeps the result and gates polling.
         /// </summary>
         public void ConnectCOM()
         {
             Disconnect();
-            comTemp = Connect(Byte.Parse(COM));
+            comConnected = Connect(Byte.Parse(COM));
             
 
         }
@@ -436,7 +436,7 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
                 ModelId = vModelId,
                 BtnState = "Call",
             };
-            string str = ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteCallJson));
+            ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteCallJson));
         }
 
         //结束就诊
@@ -451,7 +451,7 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
                 BtnState = "TreatmentEnd",
             };
             
-            string str = ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteTreatmentEndJson));
+            ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteTreatmentEndJson));
         }
 
         //重新呼叫
@@ -466,7 +466,7 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
                 BtnState = "CallAgain",
             };
 
-            string str = ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteCallAgainJson));
+            ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteCallAgainJson));
         }
 
         //过号
@@ -481,7 +481,7 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
                 BtnState = "Pass",
             };
             
-            string str = ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemotePassJson));
+            ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemotePassJson));
         }
 
         //临时静音
@@ -496,7 +496,7 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
                 BtnState = "SignOut",
             };
             
-            string str = ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteStopJson));
+            ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteStopJson));
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace NORTATRO.PELDEZA.Client.HardwareCall
                 BtnState = "BeginTreatment",
             };
 
-            string str = ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteBeginTreatmentJson));
+            ser.DoCall(BFL.JsonHelper.GetJSON<CallJson>(DoRemoteBeginTreatmentJson));
         }
 
 
