@@ -208,7 +208,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 
                 buttons[i].ForeColor = Color.DarkBlue;
                 buttons[i].BackColor = Color.LightBlue;
-                buttons[i].Font = new Font("黑体", (float)buttonsizeadd, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                buttons[i].Font = new Font("黑体", buttonsizeadd, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 if (Unlimitedaccess != 0)
                 {
                     buttons[i].Enabled = false;
@@ -258,8 +258,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                 {
                     this.buttons[0].Tag = Type1;
 
-                    TakeNumberModel dept = new TakeNumberModel();
-                    dept = selfBfl.GetWaitPersonNumber(new Param { DepartmentID = Type1.SourceID, TakeTypeName = Type1.SourcePrefix });
+                    TakeNumberModel dept = selfBfl.GetWaitPersonNumber(new Param { DepartmentID = Type1.SourceID, TakeTypeName = Type1.SourcePrefix });
                     // When the count query fails, the button keeps its previous text instead of
                     // showing a stale or empty count.
                     if (dept.IsSuccess)
@@ -280,8 +279,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                 {
                     this.buttons[1].Tag = Type2;
 
-                    TakeNumberModel dept = new TakeNumberModel();
-                    dept = selfBfl.GetWaitPersonNumber(new Param { DepartmentID = Type2.SourceID, TakeTypeName = Type2.SourcePrefix });
+                    TakeNumberModel dept = selfBfl.GetWaitPersonNumber(new Param { DepartmentID = Type2.SourceID, TakeTypeName = Type2.SourcePrefix });
                     if (dept.IsSuccess)
                     {
                         if (GlobalVariables.Self.IsShowWaitPersonNumber == 1)
@@ -299,8 +297,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                 {
                     this.buttons[2].Tag = Type3;
 
-                    TakeNumberModel dept = new TakeNumberModel();
-                    dept = selfBfl.GetWaitPersonNumber(new Param { DepartmentID = Type3.SourceID, TakeTypeName = Type3.SourcePrefix });
+                    TakeNumberModel dept = selfBfl.GetWaitPersonNumber(new Param { DepartmentID = Type3.SourceID, TakeTypeName = Type3.SourcePrefix });
                     if (dept.IsSuccess)
                     {
                         if (GlobalVariables.Self.IsShowWaitPersonNumber == 1)
@@ -352,12 +349,11 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             Param.Add("WatingCount", WatingCount);
             Param.Add("endtitle", endtitle);
             string msgInfo = "";
-            int ret;
             FastRpt rpt = new FastRpt();
-            ret = rpt.Print(RptFileName, Param, null, ref msgInfo);
+            rpt.Print(RptFileName, Param, null, ref msgInfo);
         }
 
-        private void FrmReportMain_Load(object sender, EventArgs e)
+        private void FrmTakeNumber_Load(object sender, EventArgs e)
         {
             btnTakeNumber.Visible = false;
             // In unrestricted mode the scan box is hidden. Otherwise it takes focus, so scanner
@@ -385,14 +381,14 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                 {
                     // A number is taken only when a code has been scanned, or when access is
                     // unrestricted. The trimmed scan text goes along as the queue note.
-                    if (PaybyCard.Text.Trim().ToString() != "" || Unlimitedaccess == 0)
+                    if (PaybyCard.Text.Trim() != "" || Unlimitedaccess == 0)
                     {
                         Queue q = new Queue();
                         q.Note = PaybyCard.Text.Trim();
                         // The Tag is null on buttons without a configured department. The
                         // resulting exception is caught below and shown in txtMsg.
                         TakeSourceNumber SourecNumber = ((sender as Button).Tag as TakeSourceNumber);
-                        TakeNumberModel result = new TakeNumberModel();
+                        TakeNumberModel result;
                         // This branch also passes the two extra department IDs from the settings.
                         if (GlobalVariables.Self.IsDongGuan)
                         {
@@ -463,7 +459,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void PaybyCard_TextChanged(object sender, EventArgs e)
         {
             // Any non-empty scan enables every button. The content is not checked here.
             if (PaybyCard.Text != "")
@@ -595,7 +591,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             PaybyCard.Name = "PaybyCard";
             PaybyCard.Size = new Size(562, 37);
             PaybyCard.TabIndex = 365;
-            PaybyCard.TextChanged += textBox1_TextChanged;
+            PaybyCard.TextChanged += PaybyCard_TextChanged;
             // 
             // label5
             // 
@@ -705,7 +701,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             Name = "FrmTakeNumber";
             Text = "FrmReportMain";
             WindowState = FormWindowState.Maximized;
-            Load += FrmReportMain_Load;
+            Load += FrmTakeNumber_Load;
             panel1.ResumeLayout(false);
             panel2.ResumeLayout(false);
             panel2.PerformLayout();
