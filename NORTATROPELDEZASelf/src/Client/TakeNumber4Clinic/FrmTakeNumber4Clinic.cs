@@ -145,11 +145,11 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
         public void AddButton()
         {
 
-            int WindowLocatX = Util.GlobalVariables.Self.ButtonCount.Value;
-            this.buttons = new Button[WindowLocatX];
+            int buttonCount = Util.GlobalVariables.Self.ButtonCount.Value;
+            this.buttons = new Button[buttonCount];
             int width = 600;
             int height = 80;
-            int mod = 0;
+            int perRow = 0;
             int X = 50;
             int Y = 300;
             int stepx = 0;
@@ -157,20 +157,20 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
 
 
             // Above 3 buttons, width is 600 divided by ceil(count / 3). For example, 7 buttons
-            // gives mod 3, width 200 and font size 13, and rows wrap after 3 buttons because 3 *
+            // gives perRow 3, width 200 and font size 13, and rows wrap after 3 buttons because 3 *
             // 220 > 600. With 3 or fewer buttons, each 600-wide button takes its own row.
-            if (WindowLocatX > 3)
+            if (buttonCount > 3)
             {
-                if (WindowLocatX % 3 == 0)
+                if (buttonCount % 3 == 0)
                 {
-                    mod = WindowLocatX / 3;
+                    perRow = buttonCount / 3;
 
                 }
                 else
                 {
-                    mod = (WindowLocatX / 3) + 1;
+                    perRow = (buttonCount / 3) + 1;
                 }
-                width = 600 / mod;
+                width = 600 / perRow;
                 height = 80;
                 textsize = width / 15;
             }
@@ -280,7 +280,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
                     };
                     btn.ForeColor = Color.DarkBlue;
                     btn.BackColor = Color.LightBlue;
-                    btn.Font = new Font("黑体", (float)Util.GlobalVariables.Self.ButtonFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                    btn.Font = new Font("黑体", Util.GlobalVariables.Self.ButtonFontSize, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                     btn.Click += new EventHandler(buttons_Click);
                     var single = value.Split(',');
                     var model = new NORTATRO.PELDEZA.Model.Self.FenneBex_TakeSourceNumber()
@@ -320,7 +320,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
                     for (int index = 0; index < this.buttons.Length; ++index)
                     {
                         this.buttons[index] = new Button();
-                        this.buttons[index].Name = "buttons" + ((int)index).ToString();
+                        this.buttons[index].Name = "buttons" + index.ToString();
                     }
                     panel_box.Controls.Add(btn);
                 }
@@ -431,7 +431,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
                 if (takeNumber1.SourceID != null)
                 {
                     buttons[0].Tag = takeNumber1;
-                    takeModel = new TakeNumberModel();
                     takeModel = selfBfl.GetWaitPersonNumber(new Param() { DepartmentID = takeNumber1.SourceID, TakeTypeName = takeNumber1.SourcePrefix });
                     // A failed count request keeps the previous button text.
                     if (takeModel.IsSuccess)
@@ -448,7 +447,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
                 if (takeNumber2.SourceID != null)
                 {
                     buttons[1].Tag = takeNumber2;
-                    takeModel = new TakeNumberModel();
                     takeModel = selfBfl.GetWaitPersonNumber(new Param() { DepartmentID = takeNumber2.SourceID, TakeTypeName = takeNumber2.SourcePrefix });
                     if (takeModel.IsSuccess)
                     {
@@ -464,7 +462,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
                 if (takeNumber3.SourceID != null)
                 {
                     buttons[2].Tag = takeNumber3;
-                    takeModel = new TakeNumberModel();
                     takeModel = selfBfl.GetWaitPersonNumber(new Param() { DepartmentID = takeNumber3.SourceID, TakeTypeName = takeNumber3.SourcePrefix });
                     if (takeModel.IsSuccess)
                     {
@@ -507,7 +504,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
         public void InitButton()
         {
             txtHbName.Text = (Util.GlobalVariables.Self.HospitalName);
-            int WindowLocatX = Util.GlobalVariables.Self.ButtonCount.Value;
+            int buttonCount = Util.GlobalVariables.Self.ButtonCount.Value;
         }
 
         /// <summary>
@@ -526,12 +523,11 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
             contentParameters.Add("WatingCount", WatingCount);
             contentParameters.Add("endtitle", endtitle);
             string msg = "";
-            int rst;
             FastRpt rpt = new FastRpt();
-            rst = rpt.Print(RptFileName, contentParameters, null, ref msg);
+            rpt.Print(RptFileName, contentParameters, null, ref msg);
         }
 
-        private void FrmReportMain_Load(object sender, EventArgs e)
+        private void FrmTakeNumber4Clinic_Load(object sender, EventArgs e)
         {
             // The default notice text is replaced only when NoticeTitle is set. An empty
             // NoticeContent then clears the notice body.
@@ -551,16 +547,16 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
         {
             try
             {
-                NORTATRO.PELDEZA.Self.Help.WJPrinter ptiner = new NORTATRO.PELDEZA.Self.Help.WJPrinter();
-                int flag = ptiner.GetPrinterStatus();
+                NORTATRO.PELDEZA.Self.Help.WJPrinter printer = new NORTATRO.PELDEZA.Self.Help.WJPrinter();
+                int status = printer.GetPrinterStatus();
                 // Status 56 is reported as out of paper. Only 16 and 24 let the request continue.
                 // Every other status stops with a reset message.
-                if (flag == 56)
+                if (status == 56)
                 {
                     txtMsg.Text = "打印机无纸,请联系管理员添加纸后报到";
                     return;
                 }
-                else if (flag == 16 || flag == 24)
+                else if (status == 16 || status == 24)
                 {
 
                 }
@@ -575,7 +571,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
                     Queue queue = new Queue();
                     queue.Note = "";
                     FenneBex_TakeSourceNumber takeNumber = (sender as Button).Tag as FenneBex_TakeSourceNumber;
-                    TakeNumberModel takeNumberModel = new TakeNumberModel();
+                    TakeNumberModel takeNumberModel;
                     // With IsTalnoRex set, the request carries the department IDs from global
                     // settings as well. Otherwise it carries the room or doctor of the source.
                     if (Util.GlobalVariables.Self.IsTalnoRex)
@@ -876,7 +872,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
             this.Name = "FrmTakeNumber4Clinic";
             this.Text = "FrmReportMain";
             this.WindowState = FormWindowState.Maximized;
-            this.Load += new EventHandler(this.FrmReportMain_Load);
+            this.Load += new EventHandler(this.FrmTakeNumber4Clinic_Load);
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
