@@ -50,7 +50,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             this.btnTake1.TabIndex = 0;
             this.btnTake1.Text = "门诊缴费业务";
             this.btnTake1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btnTake1.Click += new System.EventHandler(this.btnTakeNumber_Click);
+            this.btnTake1.Click += new System.EventHandler(this.btnTake_Click);
             // 
             // panel1
             // 
@@ -82,7 +82,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             this.btnTake2.TabIndex = 0;
             this.btnTake2.Text = "建档挂号业务";
             this.btnTake2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btnTake2.Click += new System.EventHandler(this.btnTakeNumber_Click);
+            this.btnTake2.Click += new System.EventHandler(this.btnTake_Click);
             // 
             // btnClose
             // 
@@ -106,7 +106,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             this.Name = "FrmTakeNumber_WuZhou";
             this.Text = "FrmReportMain";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.FrmReportMain_Load);
+            this.Load += new System.EventHandler(this.FrmTakeNumber_WuZhou_Load);
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);

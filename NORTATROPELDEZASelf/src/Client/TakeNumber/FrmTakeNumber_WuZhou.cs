@@ -110,13 +110,13 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             dicData.Add("DoctorName", DoctorName);
             dicData.Add("WatingCount", WatingCount);
             dicData.Add("endtitle", endtitle);
-            string tempRptPath = "";
+            string msgInfo = "";
             int result;
             FastRpt FastRpt = new FastRpt();
-            result = FastRpt.Print(RptFileName, dicData, null, ref tempRptPath);
+            result = FastRpt.Print(RptFileName, dicData, null, ref msgInfo);
             if (result != 0)
             {
-                System.Windows.Forms.MessageBox.Show("打印失败:" + tempRptPath);
+                System.Windows.Forms.MessageBox.Show("打印失败:" + msgInfo);
             }
         }
         /// <summary>
@@ -176,7 +176,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             Tiemr.Start();
         }
 
-        private void FrmReportMain_Load(object sender, EventArgs e)
+        private void FrmTakeNumber_WuZhou_Load(object sender, EventArgs e)
         {
             AddData();
             BtnIsVisbile();
@@ -184,7 +184,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
         }
 
 
-        private void btnTakeNumber_Click(object sender, EventArgs e)
+        private void btnTake_Click(object sender, EventArgs e)
         {
             try
             {
