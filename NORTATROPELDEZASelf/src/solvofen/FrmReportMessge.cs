@@ -86,7 +86,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                     FrmReportSuccess frm = new FrmReportSuccess();
                     frm.CardNo = this.CardNo;
                   
-                    frm.rs = GetReportSuccess(rows[0],Convert.ToInt32(ret.QueueSum));
+                    frm.rs = GetReportSuccess(rows[0],ret.QueueSum);
                     frm.frm = this;
                     frm.ShowDialog();
                 }
@@ -122,8 +122,8 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                 // This overwrites the shared row, so the printed ticket and the success screen
                 // also show "分配中" for a missing doctor.
                 item.queue.DoctorName = item.queue.DoctorName == null ? "分配中" : item.queue.DoctorName;
-                item.State = GetStateByStateID(Convert.ToInt32(item.queue.StateID));
-                item.BtnState = GetBtnStateByStateID(Convert.ToInt32(item.queue.StateID));
+                item.State = GetStateByStateID(item.queue.StateID);
+                item.BtnState = GetBtnStateByStateID(item.queue.StateID);
                 TableRow row = new TableRow(item);
                 row.Width = this.panelTable.Width - 2 * this.widthIndex;
                 // Rows stack below the info block. With an info height of 100 and a row height of
@@ -265,8 +265,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
 
             #endregion
 
-            ReturnSelfModel rs = null;
-            rs = this.selfBfl.SelfCheckIn(row.queue, new HelpModel() { IsOpenSelfConfig=GlobalVariables.Self.IsOpenSelfConfig});  //办理自助签到
+            ReturnSelfModel rs = this.selfBfl.SelfCheckIn(row.queue, new HelpModel() { IsOpenSelfConfig=GlobalVariables.Self.IsOpenSelfConfig});  //办理自助签到
 
             if (GlobalVariables.Self.IsShowEHReadCard)
             {
@@ -332,11 +331,10 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                         try
                         {
                             ViewQueue viewQueue = list[0];
-                            string Residuetimes = null;
                             // Remaining count is Totalnumber minus Executiontimes, e.g. 10 - 3
                             // gives 7. int.Parse throws on null or non-numeric values; the catch
                             // below then skips the ticket but keeps the check-in result.
-                            Residuetimes = (int.Parse(viewQueue.Totalnumber) - int.Parse(viewQueue.Executiontimes)).ToString();
+                            string Residuetimes = (int.Parse(viewQueue.Totalnumber) - int.Parse(viewQueue.Executiontimes)).ToString();
                             
                             Print(GlobalVariables.Self.RptFileName,
                                 GlobalVariables.Self.HospitalName,
@@ -447,7 +445,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                 this.txtMsg.Visible = false;
                 FrmReportSuccess frm = new FrmReportSuccess();
                 frm.CardNo = this.CardNo;
-                frm.rs = GetReportSuccess(row, Convert.ToInt32(ret.QueueSum));
+                frm.rs = GetReportSuccess(row, ret.QueueSum);
                 frm.frm = this;
                 // Stop the countdown before the modal dialog so it cannot close this form
                 // underneath the success screen.
@@ -575,13 +573,11 @@ namespace NORTATRO.PELDEZA.Self.solvofen
 
             string str = "";
 
-            int ret = 0;
-
             NORTATRO.PELDEZA.RptManager.FastRpt rpt = new NORTATRO.PELDEZA.RptManager.FastRpt();
 
             // A return value of 0 means printed; otherwise str carries the error. A failure is
             // only logged, and the caller is not told.
-            ret = rpt.Print(RptFileName, dictionaryData, null, ref str);
+            int ret = rpt.Print(RptFileName, dictionaryData, null, ref str);
             if (ret == 0)
             {
                 Log.Debug("打印成功");
