@@ -172,8 +172,8 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                         _inybkCard = true;
                         _inEHCard = true;
                         Console.WriteLine("准备读取身份证基本信息");
-                        YinanCardReader.PERSONINFOW personInfo = new YinanCardReader.PERSONINFOW();
-                        string payCode = string.Empty;
+                        YinanCardReader.PERSONINFOW personInfo;
+                        string payCode;
                         YinanCardReader reader = new YinanCardReader();
                         reader.ReadCard(out personInfo, out payCode, 1001);
                         // An empty card id counts as "no card present", and no lookup is made.
@@ -304,7 +304,6 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                         // This path reads whatever is currently in the keypad text box. When the
                         // box is empty, no health-code call is made.
                         String content = numberPad_GZ1.maskTextBox1.Text;
-                        String ret = null; ;
                         if (content.Length > 0)
                         {
                             Console.WriteLine("准备读取电子健康码内基本信息");
