@@ -16,27 +16,27 @@ namespace NORTATRO.PELDEZA.Self.UserControls
             add
             {
                 OkBtn eventText;
-                OkBtn OldEventText;
+                OkBtn NewEventText;
                 // Lock-free subscribe: if another thread replaced _okEvents between the read and
                 // the exchange, the loop retries with the fresh value so neither change is lost.
                 do
                 {
                     eventText = _okEvents;
-                    OldEventText = (OkBtn)Delegate.Combine(eventText, value);
+                    NewEventText = (OkBtn)Delegate.Combine(eventText, value);
                 } while (eventText != System.Threading.Interlocked.CompareExchange(ref _okEvents,
-                    OldEventText, eventText));
+                    NewEventText, eventText));
             }
             remove
             {
                 OkBtn eventText;
-                OkBtn OldEventText;
+                OkBtn NewEventText;
                 // Same retry loop as add, for unsubscribe.
                 do
                 {
                     eventText = _okEvents;
-                    OldEventText = (OkBtn)Delegate.Remove(eventText, value);
+                    NewEventText = (OkBtn)Delegate.Remove(eventText, value);
                 } while (eventText != System.Threading.Interlocked.CompareExchange(ref _okEvents,
-                    OldEventText, eventText));
+                    NewEventText, eventText));
             }
         }
 
