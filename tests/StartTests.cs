@@ -29,7 +29,7 @@ namespace NORTATRO.PELDEZA.Tests
             Devices.Clear();
             Type opened = null;
             // FrmTakeNumber4Clinic's sources carry the room and doctor as well.
-            using (runClient == 6 ? new Settings("TakeNumber1", "1,D01,,,内科,A", "TakeNumber2", "2,D01,1,,内科一诊室,C") : new Settings())
+            using (runClient == (int)Util.RunClient.TakeNumber4Clinic ? new Settings("TakeNumber1", "1,D01,,,内科,A", "TakeNumber2", "2,D01,1,,内科一诊室,C") : new Settings())
             using (new Settings("RunClient", runClient.ToString()))
             {
                 Ui.Run(() =>
