@@ -50,14 +50,14 @@ namespace NORTATRO.PELDEZA.Self.Help
             loadingForm.ShowDialog();
         }
 
-        public static void CloseForm(bool isdelayClose, int isdelayCloseTime)
+        public static void CloseForm(bool isdelayClose, int delayCloseTime)
         {
             if (isdelayClose)
             {
                 // Delayed close counts down whole seconds; a countdown of 0 or less never reaches
                 // zero and never closes the form.
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-                int ColseTime = isdelayCloseTime;
+                int ColseTime = delayCloseTime;
                 timer.Interval = 1000;
                 timer.Tick += (o, ee) =>
                     {
