@@ -96,7 +96,7 @@ namespace NORTATRO.PELDEZA.Stubs.CallServer
             {
                 conn.Open();
                 cmd.Parameters.AddWithValue("room", (object)call.RoomId ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("doctor", (object)call.DoctorId ?? string.Empty);
+                cmd.Parameters.AddWithValue("doctor", call.DoctorId ?? string.Empty);
                 cmd.Parameters.AddWithValue("model", call.ModelId);
                 return cmd.ExecuteNonQuery();
             }
