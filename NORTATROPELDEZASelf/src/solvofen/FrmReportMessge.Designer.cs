@@ -65,7 +65,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
             this.Close.Tag = "0";
             this.Close.Text = "退出";
             this.Close.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.Close.Click += new System.EventHandler(this.Del_Click);
+            this.Close.Click += new System.EventHandler(this.Close_Click);
             // 
             // panel2
             // 

@@ -463,7 +463,7 @@ namespace NORTATRO.PELDEZA.Self.solvofen
         /// <summary>
         /// 按钮退出界面
         /// </summary>
-        private void Del_Click(object sender, EventArgs e)
+        private void Close_Click(object sender, EventArgs e)
         {
             // Stop the timer first so no tick runs against the closed form. Closing, not disposing,
             // ends the modal loop of ShowDialog under Mono as well.
