@@ -93,7 +93,6 @@ namespace NORTATRO.PELDEZA.Self.solvofen
                 CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartup), "自助报到机", Application.ExecutablePath, null, null);
 
                 //删除mt220的开机启动
-                string folderFile = Application.ExecutablePath;
                 Microsoft.Win32.RegistryKey fKeyC = Microsoft.Win32.Registry.LocalMachine;
                 Microsoft.Win32.RegistryKey fKey = fKeyC.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                 // Passing false means no exception is raised when the value is absent. Opening the

@@ -66,7 +66,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                 // Start Up 下创建快捷方式，前提需要管理员权限
                 CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartup), "自助报到机", Application.ExecutablePath);
                 //删除注册表中的自启动项
-                string PathPName = Application.ExecutablePath;
                 // Writing under HKLM needs administrator rights. Any failure here or in
                 // CreateShortcut is only logged, and the form still opens.
                 RegistryKey rk = Registry.LocalMachine;

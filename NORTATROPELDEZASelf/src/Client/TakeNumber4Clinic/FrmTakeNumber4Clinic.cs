@@ -70,7 +70,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber4Clinic
                 Environment.GetFolderPath(Environment.SpecialFolder.CommonStartup),
                 "自助报到机", Application.ExecutablePath); // 创建应用程序启动快捷方式
 
-                string exePath = Application.ExecutablePath;
                 Microsoft.Win32.RegistryKey LocalMachine = Microsoft.Win32.Registry.LocalMachine;
                 // Writing under LocalMachine can throw when the process lacks rights. Any
                 // exception here is only logged, so the form still opens.
